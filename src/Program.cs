@@ -38,7 +38,7 @@ namespace Magic8Ball
 
 
                 var color = (ConsoleColor)r.Next(4);
-                Console.ForegroundColor = color;
+                Console.ForegroundColor = color == ConsoleColor.Black ? savedColor : color; // black can't be seen on a black background
                 switch (color)
                 {
                     case ConsoleColor.Black:
@@ -75,7 +75,7 @@ namespace Magic8Ball
             Console.Write("Ask a question ?: ");
             Console.ForegroundColor = ConsoleColor.Yellow;
             string line = Console.ReadLine();
-            return line;
+            return line ?? "quit"; // end of input quits
         }
     }
 }

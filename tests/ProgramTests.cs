@@ -38,6 +38,7 @@ namespace Magic8Ball.Tests
             string answer = output.Split("Thinking about your answer...,stand by.....\n")[1];
             Assert.Contains(Answers, a => answer.StartsWith(a + "\n"));
             Assert.Equal(0, exitCode);
+            Assert.Equal(0, Run("").ExitCode);
         }
 
         [Fact]
