@@ -74,8 +74,7 @@ namespace Magic8Ball
             Console.ForegroundColor = ConsoleColor.Red;
             Console.Write("Ask a question ?: ");
             Console.ForegroundColor = ConsoleColor.Yellow;
-            string line = Console.ReadLine();
-            return line ?? "quit"; // end of input quits
+            return Console.ReadLine() ?? "quit"; // end of input quits
         }
     }
 }
